@@ -678,7 +678,7 @@ namespace SmartBiffRulesEditor
                 if (list != null)
                 {
                     TreeNode node = e.Data.GetData(typeof(TreeNode)) as TreeNode;
-                    List<Criteria> cris = AddressBook.GetCriteriasFromNode(node);
+                    Criteria[] cris = AddressBook.GetCriteriasFromNode(node);
                     foreach (var c in cris)
                     {
                         list.Add(c);
