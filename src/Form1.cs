@@ -447,6 +447,15 @@ namespace SmartBiffRulesEditor
         /// </summary>
         private void UnbindControl(bool all)
         {
+            // Mono keeps a cleared binding listening to its control, where it would write the
+            // next rule's values into this one, so each binding is stopped before it goes.
+            foreach (Control control in new Control[] { txtCafName, txtName, chkAll })
+            {
+                foreach (Binding binding in control.DataBindings)
+                {
+                    binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                }
+            }
             txtCafName.DataBindings.Clear();
             txtName.DataBindings.Clear();
             chkAll.DataBindings.Clear();
@@ -458,6 +467,9 @@ namespace SmartBiffRulesEditor
             chkAll.Checked = false;
 
             dgvCriteria.Rows.Clear();
+            // The Header combo box column is added by SetRuleRow; Mono keeps it when the data
+            // source goes, and puts it first with the next rule, so it is dropped here.
+            dgvCriteria.Columns.Clear();
 
             if (all)
             {
@@ -480,6 +492,7 @@ namespace SmartBiffRulesEditor
                 if (0 < index && index < dgvRules.Rows.Count)
                 {
                     plist.cris.Exchange(index, index - 1);
+                    dgvRules.ClearSelection();
                     dgvRules.Rows[index - 1].Selected = true;
                 }
             }
@@ -493,6 +506,7 @@ namespace SmartBiffRulesEditor
                 if (0 <= index && index < dgvRules.Rows.Count - 1)
                 {
                     plist.cris.Exchange(index, index + 1);
+                    dgvRules.ClearSelection();
                     dgvRules.Rows[index + 1].Selected = true;
                 }
             }
@@ -705,7 +719,8 @@ namespace SmartBiffRulesEditor
         {
             foreach (DataGridViewRow row in dgvCriteria.SelectedRows)
             {
-                dgvCriteria.Rows.Remove(row);
+                // Removing the grid row alone leaves the criterion in the rule under Mono.
+                ((CriteriaList)dgvCriteria.DataSource).Remove((Criteria)row.DataBoundItem);
             }
         }
 
