@@ -467,9 +467,6 @@ namespace SmartBiffRulesEditor
             chkAll.Checked = false;
 
             dgvCriteria.Rows.Clear();
-            // The Header combo box column is added by SetRuleRow; Mono keeps it when the data
-            // source goes, and puts it first with the next rule, so it is dropped here.
-            dgvCriteria.Columns.Clear();
 
             if (all)
             {
@@ -545,6 +542,9 @@ namespace SmartBiffRulesEditor
                 chkAll.DataBindings.Clear();
                 chkAll.DataBindings.Add("Checked", rule, "IsAllCriteriaMustBeSatisfied");
 
+                // Mono keeps the Header combo box column made below when the data source goes,
+                // and puts it first with the next rule, so the columns are made anew.
+                dgvCriteria.Columns.Clear();
                 dgvCriteria.DataSource = rule.CriteriaValues;
                 dgvCriteria.Columns["RootXml"].Visible = false;
 

@@ -41,13 +41,18 @@ namespace SmartBiffRulesEditor.Tests
         [InlineData("<dict><key>Rules</key><array/></dict>")]
         [InlineData("<plist><dict><key>Version</key><integer>1</integer></dict></plist>")]
         [InlineData("not xml")]
-        public void OpenOfAFileThatIsNoRulesPlistShowsTheErrorAndLeavesButtonsOff(string text)
+        public void OpeningAFileThatIsNoRulesPlistShowsTheErrorAndLeavesButtonsOff(string text)
         {
-            using (Driver d = new Driver())
+            using (Driver d = Plist.Open())
             {
+                d.SelectRule(0);
+                DataGridView criteria = d.Get<DataGridView>("dgvCriteria");
+                criteria.CurrentCell = criteria.Rows[1].Cells["Expression"];
                 string path = Path.Combine(Plist.NewFolder(), "bad.plist");
                 File.WriteAllText(path, text);
                 d.Call("importXml", path);
+                d.Form.Refresh();
+                Application.DoEvents();
                 Assert.Equal(new[] { "plist読み込みエラー" }, d.Dialogs);
                 Assert.Null(d.Plist);
                 Assert.False(d.Get<Button>("button2").Enabled);
