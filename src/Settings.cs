@@ -1,7 +1,7 @@
 /*
  * The program's own settings: the last plist, the ringtone list and the splitter positions. They
- * are kept in the user settings (Properties.Settings.settings, which stores them as XML), or,
- * when the user asks for it, in an XML file beside the executable.
+ * are kept in the user settings (Properties.Settings.settings, which stores them as XML) and,
+ * when the user asks for it, in an XML file beside the executable, which is then read instead.
  */
 using System;
 using System.IO;
