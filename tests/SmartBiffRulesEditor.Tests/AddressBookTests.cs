@@ -44,7 +44,7 @@ namespace SmartBiffRulesEditor.Tests
                     Directory.CreateDirectory(Folder);
                     File.WriteAllText(Path.Combine(Folder, i + ".contact"), contacts[i]);
                 }
-                using (Driver d = Plist.Open())
+                using (Driver d = SamplePlist.Open())
                 {
                     d.Click("btnRefreshXml_Click");
                     test(d);

@@ -32,7 +32,7 @@ namespace SmartBiffRulesEditor.Tests
         [Fact]
         public void SizeSplittersRingtonesAndLastPlistComeBackAtTheNextStart()
         {
-            string plist = Plist.Write();
+            string plist = SamplePlist.Write();
             string tone = Path.Combine(Path.GetDirectoryName(plist), "a.caf");
             using (Driver d = new Driver())
             {
@@ -60,7 +60,7 @@ namespace SmartBiffRulesEditor.Tests
         {
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartBiffRulesEditor.settings.xml");
             File.Delete(file);
-            string plist = Plist.Write();
+            string plist = SamplePlist.Write();
             using (Driver d = new Driver())
             {
                 d.Get<CheckBox>("chkUAC").Checked = true;

@@ -22,7 +22,7 @@ namespace SmartBiffRulesEditor.Tests
         [Fact]
         public void OpenShowsRulesVersionAndGlobalFields()
         {
-            using (Driver d = Plist.Open())
+            using (Driver d = SamplePlist.Open())
             {
                 DataGridView rules = d.Get<DataGridView>("dgvRules");
                 Assert.Equal(new[] { "On", "RuleName" }, rules.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
@@ -43,12 +43,12 @@ namespace SmartBiffRulesEditor.Tests
         [InlineData("not xml")]
         public void OpeningAFileThatIsNoRulesPlistShowsTheErrorAndLeavesButtonsOff(string text)
         {
-            using (Driver d = Plist.Open())
+            using (Driver d = SamplePlist.Open())
             {
                 d.SelectRule(0);
                 DataGridView criteria = d.Get<DataGridView>("dgvCriteria");
                 criteria.CurrentCell = criteria.Rows[1].Cells["Expression"];
-                string path = Path.Combine(Plist.NewFolder(), "bad.plist");
+                string path = Path.Combine(SamplePlist.NewFolder(), "bad.plist");
                 File.WriteAllText(path, text);
                 d.Call("importXml", path);
                 d.Form.Refresh();
@@ -63,7 +63,7 @@ namespace SmartBiffRulesEditor.Tests
         [Fact]
         public void GlobalFieldEditsGoIntoThePlist()
         {
-            using (Driver d = Plist.Open())
+            using (Driver d = SamplePlist.Open())
             {
                 d.Get<CheckBox>("chkActive").Checked = false;
                 d.Get<TextBox>("txtRingtonePath").Text = "/var/tones";
@@ -81,7 +81,7 @@ namespace SmartBiffRulesEditor.Tests
         [Fact]
         public void SelectedRuleIsShownAndEditedWithItsCriteria()
         {
-            using (Driver d = Plist.Open())
+            using (Driver d = SamplePlist.Open())
             {
                 d.SelectRule(1);
                 d.SelectRule(0);
@@ -111,7 +111,7 @@ namespace SmartBiffRulesEditor.Tests
         [Fact]
         public void RulesAreAddedMovedAndDeleted()
         {
-            using (Driver d = Plist.Open())
+            using (Driver d = SamplePlist.Open())
             {
                 d.Click("btnAddNewRule_Click");
                 Rule added = d.Plist.cris[2];
@@ -141,7 +141,7 @@ namespace SmartBiffRulesEditor.Tests
         [Fact]
         public void CriteriaAreAddedAndDeleted()
         {
-            using (Driver d = Plist.Open())
+            using (Driver d = SamplePlist.Open())
             {
                 d.SelectRule(0);
                 d.Click("btnAddNewCriteria_Click");
@@ -160,7 +160,7 @@ namespace SmartBiffRulesEditor.Tests
         [Fact]
         public void XmlPaneAndRowToolTipsShowTheEditedDocument()
         {
-            using (Driver d = Plist.Open())
+            using (Driver d = SamplePlist.Open())
             {
                 d.Click("btnAddNewRule_Click");
                 d.Click("statusStrip1_DoubleClick");
@@ -189,8 +189,8 @@ namespace SmartBiffRulesEditor.Tests
         [Fact]
         public void WrittenPlistOpensWithEveryEdit()
         {
-            string path = Path.Combine(Plist.NewFolder(), "saved.plist");
-            using (Driver d = Plist.Open())
+            string path = Path.Combine(SamplePlist.NewFolder(), "saved.plist");
+            using (Driver d = SamplePlist.Open())
             {
                 d.Get<TextBox>("txtDefaultRingtone").Text = "new.caf";
                 d.Click("btnAddNewRule_Click");

@@ -37,7 +37,7 @@ namespace SmartBiffRulesEditor.Tests
         [Fact]
         public void DroppedCafAndAiffFilesAreListedOnceThenCopiedAndDeleted()
         {
-            string dir = Plist.NewFolder();
+            string dir = SamplePlist.NewFolder();
             string[] files = Write(dir, "a.caf", "b.aiff", "c.aif", "d.txt");
             using (Driver d = new Driver())
             {
@@ -62,7 +62,7 @@ namespace SmartBiffRulesEditor.Tests
         [Fact]
         public void AiffWhoseCafNameIsTakenAsksWhetherToGoOn()
         {
-            string[] files = Write(Plist.NewFolder(), "e.aif", "e.caf", "f.caf");
+            string[] files = Write(SamplePlist.NewFolder(), "e.aif", "e.caf", "f.caf");
             using (Driver d = new Driver())
             {
                 ListBox list = d.Get<ListBox>("lsbCaf");
@@ -80,7 +80,7 @@ namespace SmartBiffRulesEditor.Tests
         [Fact]
         public void DoubleClickedRingtoneIsPlayedFromAnAifCopyThatClosingRemoves()
         {
-            string dir = Plist.NewFolder();
+            string dir = SamplePlist.NewFolder();
             string tone = Write(dir, "ring.caf")[0];
             string aif = Path.Combine(Caf.GetTempPath(), "ring.aif");
             using (Driver d = new Driver())
@@ -106,7 +106,7 @@ namespace SmartBiffRulesEditor.Tests
         [Fact]
         public void RingtoneDroppedOnARingtoneBoxGoesIntoThePlist()
         {
-            using (Driver d = Plist.Open())
+            using (Driver d = SamplePlist.Open())
             {
                 d.SelectRule(1);
                 foreach (string box in new[] { "txtDefaultRingtone", "txtImailRingtone", "txtCafName" })
@@ -126,7 +126,7 @@ namespace SmartBiffRulesEditor.Tests
         [Fact]
         public void GetCafsListsTheCafFilesOfAFolderTree()
         {
-            string dir = Plist.NewFolder();
+            string dir = SamplePlist.NewFolder();
             Write(dir, "a.caf", "x.aif", Path.Combine("sub", "deep", "b.caf"));
             Assert.Equal(new[] { "a.caf", "b.caf" }, Caf.GetCafs(dir).Select(c => c.FileName).OrderBy(n => n));
             Assert.Empty(Caf.GetCafs(Path.Combine(dir, "none")));
@@ -135,7 +135,7 @@ namespace SmartBiffRulesEditor.Tests
         [Fact]
         public void PlayStartsAnExistingFileAndSkipsAMissingOne()
         {
-            string dir = Plist.NewFolder();
+            string dir = SamplePlist.NewFolder();
             string tone = Path.Combine(dir, "tone.caf");
             new Caf(tone).Play();
             File.WriteAllText(tone, "#!/bin/sh\ntouch \"$0.played\"\n");
