@@ -407,8 +407,10 @@ namespace SmartBiffRulesEditor
                     if (index < 0)
                         return;
                     string item = ((Caf)lb.Items[index]).FileName;
-                    lb.DoDragDrop((object)item, DragDropEffects.Copy | DragDropEffects.Move | DragDropEffects.Link | DragDropEffects.Scroll);
+                    // Mono goes on sending MouseMove during DoDragDrop; cleared only afterwards,
+                    // the next move would start a second drag and lose the drop.
                     mouseDownPoint = new Point(Point.Empty.X, Point.Empty.Y);
+                    lb.DoDragDrop((object)item, DragDropEffects.Copy | DragDropEffects.Move | DragDropEffects.Link | DragDropEffects.Scroll);
                 }
             }
         }
