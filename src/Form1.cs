@@ -101,7 +101,10 @@ namespace SmartBiffRulesEditor
 
             if (File.Exists(filePath))
             {
-                Settings.LoadFromXmlFile();
+                if (chkUAC.Checked)
+                {
+                    Settings.LoadFromXmlFile();
+                }
                 try
                 {
                     XElement xroot = XElement.Load(filePath);
@@ -431,7 +434,6 @@ namespace SmartBiffRulesEditor
 
         private void label3_Click(object sender, EventArgs e)
         {
-            txtName.Text = "test";
         }
 
         private void txtCafName_TextChanged(object sender, EventArgs e)

@@ -76,5 +76,21 @@ namespace SmartBiffRulesEditor.Tests
             }
             File.Delete(file);
         }
+
+        [Fact]
+        public void WithoutChkUacTheSettingsFileBesideTheProgramIsNotRead()
+        {
+            Settings.Instance = new Settings { CafList = new[] { new Caf("other.caf") } };
+            Settings.SaveToXmlFile();
+            string plist = SamplePlist.Write();
+            Properties.Settings.Default.UAC = false;
+            Properties.Settings.Default.settings = new Settings { XmlPath = plist };
+            using (Driver d = new Driver(fresh: false))
+            {
+                Assert.Equal(plist, Settings.Instance.XmlPath);
+                Assert.Empty(d.Get<ListBox>("lsbCaf").Items);
+            }
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SmartBiffRulesEditor.settings.xml"));
+        }
     }
 }

@@ -86,6 +86,9 @@ namespace SmartBiffRulesEditor.Tests
                 d.SelectRule(1);
                 d.SelectRule(0);
                 Assert.Equal("Family", d.Get<TextBox>("txtName").Text);
+                d.Click("label3_Click");
+                d.Commit();
+                Assert.Equal("Family", d.Plist.cris[0].RuleName);
                 Assert.Equal("family.caf", d.Get<TextBox>("txtCafName").Text);
                 Assert.False(d.Get<CheckBox>("chkAll").Checked);
                 DataGridView criteria = d.Get<DataGridView>("dgvCriteria");
