@@ -22,6 +22,12 @@ namespace SmartBiffRulesEditor
         /// Tree that LoadAddresses clears and refills; set once by the constructor.
         /// </summary>
         System.Windows.Forms.TreeView trv;
+
+        /// <summary>
+        /// Font of the default name, address and number nodes, shared by them all.
+        /// </summary>
+        static readonly System.Drawing.Font BoldFont = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont, System.Drawing.FontStyle.Bold);
+
         public AddressBook(System.Windows.Forms.TreeView tr)
         {
             trv = tr;
@@ -157,7 +163,7 @@ namespace SmartBiffRulesEditor
                     var namenode = new TreeNode();
                     if (c.Names.DefaultIndex == i)
                     {
-                        namenode.NodeFont = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont, System.Drawing.FontStyle.Bold);
+                        namenode.NodeFont = BoldFont;
                     }
                     NamesNode.Nodes.Add(namenode);
                     namenode.Text = c.Names[i].FormattedName;
@@ -174,7 +180,7 @@ namespace SmartBiffRulesEditor
                         var mailnode = new TreeNode();
                         if (c.EmailAddresses.DefaultIndex == j)
                         {
-                            mailnode.NodeFont = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont, System.Drawing.FontStyle.Bold);
+                            mailnode.NodeFont = BoldFont;
                         }
                         MailsNode.Nodes.Add(mailnode);
                         mailnode.Text = c.EmailAddresses[j].Address;
@@ -190,7 +196,7 @@ namespace SmartBiffRulesEditor
                         var numbernode = new TreeNode();
                         if (c.PhoneNumbers.DefaultIndex == k)
                         {
-                            numbernode.NodeFont = new System.Drawing.Font(System.Drawing.SystemFonts.DefaultFont, System.Drawing.FontStyle.Bold);
+                            numbernode.NodeFont = BoldFont;
                         }
                         NumbersNode.Nodes.Add(numbernode);
                         numbernode.Text = c.PhoneNumbers[k].Number;

@@ -210,6 +210,7 @@ namespace SmartBiffRulesEditor
                 Settings.Instance.XmlPath = ofd.FileName;
             }
 
+            ofd.Dispose();
             ofd = null;
         }
 
@@ -245,6 +246,7 @@ namespace SmartBiffRulesEditor
                 //sfd.FileName に選択されたファイル名が表示されます。
                 Settings.Instance.XmlPath = sfd.FileName;
             }
+            sfd.Dispose();
         }
 
         private void lsbCaf_DragEnter(object sender, DragEventArgs e)
