@@ -113,7 +113,7 @@ namespace SmartBiffRulesEditor
 
                     plist = new PList(filePath);
 
-                    dgvRules.DataSource = plist.cris;
+                    dgvRules.DataSource = plist.Rules;
                     foreach (DataGridViewColumn item in dgvRules.Columns)
                     {
                         switch (item.Name)
@@ -134,7 +134,7 @@ namespace SmartBiffRulesEditor
                                 break;
                         }
                     }
-                    txtVersion.Text = plist.Vertion.ToString();
+                    txtVersion.Text = plist.Version.ToString();
 
                     chkActive.DataBindings.Clear();
                     chkActive.DataBindings.Add("Checked", plist, "Active");
@@ -494,7 +494,7 @@ namespace SmartBiffRulesEditor
                 int index = dgvRules.SelectedRows[0].Index;
                 if (0 < index && index < dgvRules.Rows.Count)
                 {
-                    plist.cris.Exchange(index, index - 1);
+                    plist.Rules.Exchange(index, index - 1);
                     dgvRules.ClearSelection();
                     dgvRules.Rows[index - 1].Selected = true;
                 }
@@ -508,7 +508,7 @@ namespace SmartBiffRulesEditor
                 int index = dgvRules.SelectedRows[0].Index;
                 if (0 <= index && index < dgvRules.Rows.Count - 1)
                 {
-                    plist.cris.Exchange(index, index + 1);
+                    plist.Rules.Exchange(index, index + 1);
                     dgvRules.ClearSelection();
                     dgvRules.Rows[index + 1].Selected = true;
                 }
@@ -517,7 +517,7 @@ namespace SmartBiffRulesEditor
 
         private void btnAddNewRule_Click(object sender, EventArgs e)
         {
-            plist.cris.AddNew();
+            plist.Rules.AddNew();
         }
 
         private void btnDeleteRule_Click(object sender, EventArgs e)
@@ -525,7 +525,7 @@ namespace SmartBiffRulesEditor
             if (dgvRules.SelectedRows.Count == 1)
             {
                 int index = dgvRules.SelectedRows[0].Index;
-                plist.cris.RemoveAt(index);
+                plist.Rules.RemoveAt(index);
             }
         }
 

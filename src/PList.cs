@@ -37,7 +37,7 @@ namespace SmartBiffRulesEditor
             {
                 throw new FormatException("Not a rules plist: " + filePath);
             }
-            cris = new RuleList(rules);
+            Rules = new RuleList(rules);
             doc.Changed += (sender, e) =>
             {
                 if (PropertyChanged != null)
@@ -47,7 +47,7 @@ namespace SmartBiffRulesEditor
             };
         }
 
-        public int Vertion
+        public int Version
         {
             get { return (int)GetValue(dict, "Version"); }
         }
@@ -85,7 +85,7 @@ namespace SmartBiffRulesEditor
         /// <summary>
         /// 振り分けルール一覧 (Rules)
         /// </summary>
-        public RuleList cris { get; private set; }
+        public RuleList Rules { get; private set; }
 
         /// <summary>
         /// plist 全体

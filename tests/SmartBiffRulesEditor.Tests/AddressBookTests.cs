@@ -109,7 +109,7 @@ namespace SmartBiffRulesEditor.Tests
             {
                 TreeNode taro = d.Get<TreeView>("trvAddress").Nodes[0];
                 d.Drop("dgvRules_DragDrop", d.Get<DataGridView>("dgvRules"), new DataObject(taro));
-                Rule rule = d.Plist.cris[2];
+                Rule rule = d.Plist.Rules[2];
                 Assert.Equal("Taro", rule.RuleName);
                 Assert.Equal(new[] { "Name:Taro", "Address:taro@home.example", "Address:taro@work.example", "Address:09012345678" }, Criteria(rule));
 
@@ -117,7 +117,7 @@ namespace SmartBiffRulesEditor.Tests
                 d.Drop("dgvCriteria_DragDrop", null, new DataObject(taro.Nodes[1]));
                 d.Drop("dgvCriteria_DragDrop", null, new DataObject(taro.Nodes[2].Nodes[0]));
                 d.Drop("dgvCriteria_DragDrop", null, new DataObject(taro.Nodes[0].Nodes[0]));
-                Assert.Equal(new[] { "Message:urgent", "Address:taro@home.example", "Address:taro@work.example", "Address:09012345678", "Name:Taro" }, Criteria(d.Plist.cris[1]));
+                Assert.Equal(new[] { "Message:urgent", "Address:taro@home.example", "Address:taro@work.example", "Address:09012345678", "Name:Taro" }, Criteria(d.Plist.Rules[1]));
                 Assert.Equal(5, d.Get<DataGridView>("dgvCriteria").Rows.Count);
             }, Taro);
         }

@@ -51,7 +51,7 @@ namespace SmartBiffRulesEditor.Tests
                 Assert.Equal(200, d.Get<SplitContainer>("splitInput").SplitterDistance);
                 Assert.Equal(tone, d.Get<ListBox>("lsbCaf").Items.Cast<Caf>().Single().FilePath);
                 Assert.Equal(plist, Settings.Instance.XmlPath);
-                Assert.Equal("Family", d.Plist.cris[0].RuleName);
+                Assert.Equal("Family", d.Plist.Rules[0].RuleName);
             }
         }
 

@@ -88,7 +88,7 @@ namespace SmartBiffRulesEditor.Tests
                 Assert.Equal("Family", d.Get<TextBox>("txtName").Text);
                 d.Click("label3_Click");
                 d.Commit();
-                Assert.Equal("Family", d.Plist.cris[0].RuleName);
+                Assert.Equal("Family", d.Plist.Rules[0].RuleName);
                 Assert.Equal("family.caf", d.Get<TextBox>("txtCafName").Text);
                 Assert.False(d.Get<CheckBox>("chkAll").Checked);
                 DataGridView criteria = d.Get<DataGridView>("dgvCriteria");
@@ -102,8 +102,8 @@ namespace SmartBiffRulesEditor.Tests
                 criteria.Rows[0].Cells["Header"].Value = "Message";
                 criteria.Rows[0].Cells["Expression"].Value = "hello";
                 d.Commit();
-                XElement rule = d.Plist.cris[0].RootXml;
-                Assert.Equal(new[] { "Kazoku", "Work" }, d.Plist.cris.Select(r => r.RuleName));
+                XElement rule = d.Plist.Rules[0].RootXml;
+                Assert.Equal(new[] { "Kazoku", "Work" }, d.Plist.Rules.Select(r => r.RuleName));
                 Assert.Equal("k.caf", PList.GetString(rule, "Ringtone"));
                 Assert.True(PList.GetBool(rule, "IsAllCriteriaMustBeSatisfied"));
                 XElement first = PList.GetValue(rule, "CriteriaValues").Element("dict");
@@ -117,7 +117,7 @@ namespace SmartBiffRulesEditor.Tests
             using (Driver d = SamplePlist.Open())
             {
                 d.Click("btnAddNewRule_Click");
-                Rule added = d.Plist.cris[2];
+                Rule added = d.Plist.Rules[2];
                 Assert.Equal(new[] { "Family", "Work", "" }, RuleNames(d.Plist));
                 Assert.True(added.IsActive);
                 Assert.False(added.IsAllCriteriaMustBeSatisfied);
@@ -137,7 +137,7 @@ namespace SmartBiffRulesEditor.Tests
                 d.Click("btnUp_Click");
                 d.Click("btnDeleteRule_Click");
                 Assert.Equal(new[] { "Family", "" }, RuleNames(d.Plist));
-                Assert.Equal(new[] { "Family", "" }, d.Plist.cris.Select(r => r.RuleName));
+                Assert.Equal(new[] { "Family", "" }, d.Plist.Rules.Select(r => r.RuleName));
             }
         }
 
@@ -148,7 +148,7 @@ namespace SmartBiffRulesEditor.Tests
             {
                 d.SelectRule(0);
                 d.Click("btnAddNewCriteria_Click");
-                XElement array = PList.GetValue(d.Plist.cris[0].RootXml, "CriteriaValues");
+                XElement array = PList.GetValue(d.Plist.Rules[0].RootXml, "CriteriaValues");
                 Assert.Equal(3, array.Elements("dict").Count());
                 Assert.Equal("Address", PList.GetString(array.Elements("dict").Last(), "Header"));
 
@@ -172,9 +172,9 @@ namespace SmartBiffRulesEditor.Tests
                 Assert.Equal(3, XDocument.Parse(xml).Descendants("key").Count(k => k.Value == "RuleName"));
 
                 d.SelectRule(0);
-                Assert.Equal(d.Plist.cris[0].RootXml.ToString(), ToolTip(d, "dgvRules", 0));
-                Assert.Equal(d.Plist.cris[0].CriteriaValues[1].RootXml.ToString(), ToolTip(d, "dgvCriteria", 1));
-                Assert.Equal(d.Plist.cris[0].RootXml.ToString(), ToolTip(d, "dgvCriteria", -1));
+                Assert.Equal(d.Plist.Rules[0].RootXml.ToString(), ToolTip(d, "dgvRules", 0));
+                Assert.Equal(d.Plist.Rules[0].CriteriaValues[1].RootXml.ToString(), ToolTip(d, "dgvCriteria", 1));
+                Assert.Equal(d.Plist.Rules[0].RootXml.ToString(), ToolTip(d, "dgvCriteria", -1));
             }
         }
 
@@ -210,9 +210,9 @@ namespace SmartBiffRulesEditor.Tests
             {
                 d.Call("importXml", path);
                 Assert.Equal("new.caf", d.Plist.DefaultRingtone);
-                Assert.Equal(new[] { "Family", "Work", "Third" }, d.Plist.cris.Select(r => r.RuleName));
-                Assert.Equal("Address", d.Plist.cris[2].CriteriaValues.Single().Header);
-                Assert.Equal(3, d.Plist.Vertion);
+                Assert.Equal(new[] { "Family", "Work", "Third" }, d.Plist.Rules.Select(r => r.RuleName));
+                Assert.Equal("Address", d.Plist.Rules[2].CriteriaValues.Single().Header);
+                Assert.Equal(3, d.Plist.Version);
             }
         }
     }

@@ -119,7 +119,7 @@ namespace SmartBiffRulesEditor.Tests
                 d.Commit();
                 Assert.Equal("txtDefaultRingtone.caf", d.Plist.DefaultRingtone);
                 Assert.Equal("txtImailRingtone.caf", d.Plist.ISoftbankJpRingtone);
-                Assert.Equal(new[] { "family.caf", "txtCafName.caf" }, d.Plist.cris.Select(r => r.Ringtone));
+                Assert.Equal(new[] { "family.caf", "txtCafName.caf" }, d.Plist.Rules.Select(r => r.Ringtone));
             }
         }
 
