@@ -72,7 +72,7 @@ namespace SmartBiffRulesEditor
             SetCtl.Add(btnUp);
             SetCtl.Add(button2);
 
-            SetEnambeBtn(false);
+            SetEnableBtn(false);
 
             importXml(Settings.Instance.XmlPath);
 
@@ -85,7 +85,7 @@ namespace SmartBiffRulesEditor
         /// ボタン有効無効切り替え
         /// </summary>
         /// <param name="enable"></param>
-        private void SetEnambeBtn(bool enable)
+        private void SetEnableBtn(bool enable)
         {
             SetCtl.ForEach(x => x.Enabled = enable);
         }
@@ -97,7 +97,7 @@ namespace SmartBiffRulesEditor
         private void importXml(string filePath)
         {
             this.UnbindControl(true);
-            SetEnambeBtn(false); //UnbindControlの後に設定した
+            SetEnableBtn(false); //UnbindControlの後に設定した
 
             if (File.Exists(filePath))
             {
@@ -107,10 +107,6 @@ namespace SmartBiffRulesEditor
                 }
                 try
                 {
-                    XElement xroot = XElement.Load(filePath);
-
-                    XNode a = xroot.FirstNode;
-
                     plist = new PList(filePath);
 
                     dgvRules.DataSource = plist.Rules;
@@ -152,12 +148,12 @@ namespace SmartBiffRulesEditor
                     txtImailMessage.DataBindings.Add("Text", plist, "ISoftbankJpAlertMessage");
 
                     ReloadXmlView();
-                    SetEnambeBtn(true);
+                    SetEnableBtn(true);
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show("たぶんplistの中身がおかしいです。\n\n" + ex.Message, "plist読み込みエラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    SetEnambeBtn(false);
+                    SetEnableBtn(false);
                     UnbindControl(true);
                 }
             }
@@ -388,24 +384,24 @@ namespace SmartBiffRulesEditor
             }
             else
             {
-                mouseDownPoint = new Point(Point.Empty.X, Point.Empty.Y);
+                mouseDownPoint = Point.Empty;
             }
         }
 
         private void lsbCaf_MouseUp(object sender, MouseEventArgs e)
         {
-            mouseDownPoint = new Point(Point.Empty.X, Point.Empty.Y);
+            mouseDownPoint = Point.Empty;
         }
 
         private void lsbCaf_MouseMove(object sender, MouseEventArgs e)
         {
             if (!mouseDownPoint.Equals(Point.Empty))
             {
-                Rectangle da = new Rectangle(mouseDownPoint.X - SystemInformation.DragSize.Width / 2,
+                Rectangle dragArea = new Rectangle(mouseDownPoint.X - SystemInformation.DragSize.Width / 2,
                                              mouseDownPoint.Y - SystemInformation.DragSize.Height / 2,
                                              SystemInformation.DragSize.Width,
                                              SystemInformation.DragSize.Height);
-                if (!da.Contains(e.X, e.Y))
+                if (!dragArea.Contains(e.X, e.Y))
                 {
                     ListBox lb = (ListBox)sender;
                     int index = lb.IndexFromPoint(mouseDownPoint);
@@ -414,8 +410,8 @@ namespace SmartBiffRulesEditor
                     string item = ((Caf)lb.Items[index]).FileName;
                     // Mono goes on sending MouseMove during DoDragDrop; cleared only afterwards,
                     // the next move would start a second drag and lose the drop.
-                    mouseDownPoint = new Point(Point.Empty.X, Point.Empty.Y);
-                    lb.DoDragDrop((object)item, DragDropEffects.Copy | DragDropEffects.Move | DragDropEffects.Link | DragDropEffects.Scroll);
+                    mouseDownPoint = Point.Empty;
+                    lb.DoDragDrop(item, DragDropEffects.Copy | DragDropEffects.Move | DragDropEffects.Link | DragDropEffects.Scroll);
                 }
             }
         }
@@ -554,16 +550,16 @@ namespace SmartBiffRulesEditor
                 dgvCriteria.DataSource = rule.CriteriaValues;
                 dgvCriteria.Columns["RootXml"].Visible = false;
 
-                DataGridViewComboBoxColumn ref_Maker = new DataGridViewComboBoxColumn();
+                DataGridViewComboBoxColumn headerColumn = new DataGridViewComboBoxColumn();
                 foreach (var name in Enum.GetValues(typeof(Criteria.HeaderName)))
                 {
-                    ref_Maker.Items.Add(name.ToString());
+                    headerColumn.Items.Add(name.ToString());
                 }
-                ref_Maker.DataPropertyName = "Header";
-                dgvCriteria.Columns.Insert(dgvCriteria.Columns["Header"].Index, ref_Maker);
+                headerColumn.DataPropertyName = "Header";
+                dgvCriteria.Columns.Insert(dgvCriteria.Columns["Header"].Index, headerColumn);
                 dgvCriteria.Columns.Remove("Header");
-                ref_Maker.Name = "Header";
-                ref_Maker.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
+                headerColumn.Name = "Header";
+                headerColumn.DisplayStyle = DataGridViewComboBoxDisplayStyle.ComboBox;
 
                 dgvCriteria.Columns["Expression"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
             }
@@ -611,10 +607,10 @@ namespace SmartBiffRulesEditor
                         }
                         else if (e.RowIndex == -1 && dgvCriteria.Rows.Count > 0)
                         {
-                            Criteria critri = dgvCriteria.Rows[0].DataBoundItem as Criteria;
-                            if (critri != null && critri.RootXml.Parent != null && critri.RootXml.Parent.Parent != null)
+                            Criteria criteria = dgvCriteria.Rows[0].DataBoundItem as Criteria;
+                            if (criteria != null && criteria.RootXml.Parent != null && criteria.RootXml.Parent.Parent != null)
                             {
-                                e.ToolTipText = critri.RootXml.Parent.Parent.ToString();
+                                e.ToolTipText = criteria.RootXml.Parent.Parent.ToString();
                             }
                         }
                     }
