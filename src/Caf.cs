@@ -50,7 +50,7 @@ namespace SmartBiffRulesEditor
         /// <returns>Cafオブジェクト for 成功</returns>
         public static Caf GetCaf(string path)
         {
-            string aifFileName = string.Empty;
+            string cafFileName = string.Empty;
             try
             {
                 // The comparison ignores case, so .CAF also matches; the file is neither opened
@@ -63,13 +63,13 @@ namespace SmartBiffRulesEditor
                 {
                     // For example, C:\s\a.aiff becomes C:\s\a.caf; only the name changes, and the
                     // audio bytes are not rewritten.
-                    aifFileName = Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path)) + ".caf";
+                    cafFileName = Path.Combine(Path.GetDirectoryName(path), Path.GetFileNameWithoutExtension(path)) + ".caf";
 
                     // Any failure here, such as a caf of that name already existing, is rethrown
                     // as an IOException whose message ends with the target path, or with nothing
                     // if no target was built yet.
-                    File.Move(path, aifFileName);
-                    return new Caf(aifFileName);
+                    File.Move(path, cafFileName);
+                    return new Caf(cafFileName);
                 }
 
                 // Any other extension returns null rather than throwing, so callers must check for
@@ -78,7 +78,7 @@ namespace SmartBiffRulesEditor
             }
             catch (Exception ex)
             {
-                throw new IOException(ex.Message + "\n" + aifFileName, ex);
+                throw new IOException(ex.Message + "\n" + cafFileName, ex);
             }
         }
 
