@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using System.IO;
 
 using System.Windows.Forms.VisualStyles;
@@ -398,9 +397,9 @@ namespace SmartBiffRulesEditor
             if (!mouseDownPoint.Equals(Point.Empty))
             {
                 Rectangle dragArea = new Rectangle(mouseDownPoint.X - SystemInformation.DragSize.Width / 2,
-                                             mouseDownPoint.Y - SystemInformation.DragSize.Height / 2,
-                                             SystemInformation.DragSize.Width,
-                                             SystemInformation.DragSize.Height);
+                                                   mouseDownPoint.Y - SystemInformation.DragSize.Height / 2,
+                                                   SystemInformation.DragSize.Width,
+                                                   SystemInformation.DragSize.Height);
                 if (!dragArea.Contains(e.X, e.Y))
                 {
                     ListBox lb = (ListBox)sender;
